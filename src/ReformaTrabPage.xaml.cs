@@ -1,4 +1,4 @@
-using Helpers;
+using QRBook.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
