@@ -48,10 +48,10 @@ namespace QRBook
                 if (urlToLoad.Contains("youtu"))
                 {
                     string ytMobile = "https://www.youtube.com/embed/";
-                    var odd = urlToLoad.Split('/');
+                    var urlParts = urlToLoad.Split('/');
                     // The video ID is taken as the text after the last slash, so a trailing slash
                     // would leave it empty.
-                    string thisID = odd[odd.Length - 1];
+                    string thisID = urlParts[urlParts.Length - 1];
                     string notstickytube = "?rel=0&amp;showinfo=0";
                     urlToLoad = ytMobile + thisID + notstickytube;
                 }
